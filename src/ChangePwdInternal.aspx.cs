@@ -249,7 +249,7 @@ using FT.GenericBL;
             }
             catch (Exception)
             {
-
+                lblMsg.Text = "Password could not be changed. Please try again";
             }
         }
 
