@@ -234,11 +234,11 @@ using FT.GenericBL;
                 {
                     lblMsg.Text = "Password Changed Successfully";
                 }
-                else if (strAuthCode == 10052.ToString())
+                else if (strAuthCode == "10052")
                 {
 
                 }
-                else if (strAuthCode == 10000.ToString())
+                else if (strAuthCode == "10000")
                 {
 
                 }
