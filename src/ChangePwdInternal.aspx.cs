@@ -73,7 +73,7 @@ using FT.GenericBL;
         public void ValidateChangePassword(System.Object sender, ServerValidateEventArgs e)
         {
             DecryptData();
-            if (txtNewPwd.Value.ToString().ToUpper() == lblUserId.Text.ToString().ToUpper())
+            if (txtNewPwd.Value.ToUpper() == lblUserId.Text.ToUpper())
             {
                 cvCompareChangePassword.ErrorMessage = "New Password can not be same as ClientID";
                 lblMsg.Text = "New Password can not be same as ClientID";
