@@ -141,9 +141,9 @@ using FT.GenericBL;
 				{
 					if (File.Exists(HttpContext.Current.Server.MapPath(strFilePath)))
 					{
-						string strfilepath = HttpContext.Current.Server.MapPath(strFilePath);
+						string strPhysicalPath = HttpContext.Current.Server.MapPath(strFilePath);
 						
-						srReader = new StreamReader(strfilepath);
+						srReader = new StreamReader(strPhysicalPath);
 						strFileContents = srReader.ReadToEnd();
 						HttpContext.Current.Cache.Add(strCacheName, strFileContents, null, DateTime.Now.AddMinutes(20), System.Web.Caching.Cache.NoSlidingExpiration, System.Web.Caching.CacheItemPriority.Normal, null);
 					}
